@@ -1,0 +1,21 @@
+using UnityEngine;
+
+public class ScriptGiraPao : MonoBehaviour {
+
+    public GameObject Pao;
+
+    // Use this for initialization
+    void Start()
+    {
+
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        
+            transform.Rotate(Vector3.up * Time.deltaTime * 20);
+                          
+        
+    }
+}

@@ -94,4 +94,13 @@ public class JogoTeste {
 		Find ("Painel").SendMessage ("OnTriggerEnter", new GameObject ("Caixa").AddComponent<Collider> ());
 		Assert.Equal ("tes" + Environment.NewLine, saida.ToString ());
 	}
+
+	[Fact]
+	public void RecadoAparecePassando () {
+		Monta (2);
+		Quadro ("Recado OnTriggerEnter");
+		Quadro ("");
+		Assert.True (Find ("CanvasRecado"));
+		Assert.Equal ("00:04:58", Texto ("Hora"));
+	}
 }

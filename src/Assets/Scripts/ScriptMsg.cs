@@ -6,10 +6,9 @@ public class ScriptMsg : MonoBehaviour {
 
     private void OnTriggerEnter (Collider colidiu){
 
-        while (colidiu) {
+        if (colidiu) {
             colider.SetActive (true);
         }
-        colider.SetActive (false);
     }
 
 }

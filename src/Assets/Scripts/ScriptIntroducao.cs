@@ -6,9 +6,9 @@ public class ScriptIntroducao : MonoBehaviour {
 
     ///////////////funcao de usar o botao
     /// funcao para avançar ou não dependendo da cena.
-    public void BtnNext(int nomedopai)
+    public void BtnNext(int cena)
     {
-        SceneManager.LoadScene(nomedopai);
+        SceneManager.LoadScene(cena);
     }
 
 

@@ -6,9 +6,9 @@ public class ScriptMenu : MonoBehaviour {
 
     ///////////////funcao de usar o botao
     /// funcao para avançar ou não dependendo da cena.
-    public void BtnJogar(int nomedopai)
+    public void BtnJogar(int cena)
     {
-        SceneManager.LoadScene(nomedopai);
+        SceneManager.LoadScene(cena);
     }
 
 

@@ -18,11 +18,8 @@ public class ScriptHora : MonoBehaviour {
 		timer = timer - Time.deltaTime;
 
 
-		string Min, Sec;
-		float valor1 = Mathf.Floor (timer/60);
-		Min = valor1.ToString("00");
-		string valor2 = Mathf.Floor (timer%60).ToString("00");
-		Sec = valor2;
+		string Min = Mathf.Floor (timer/60).ToString("00");
+		string Sec = Mathf.Floor (timer%60).ToString("00");
 
 		if (timer < 1) {
 			SceneManager.LoadScene (0);
